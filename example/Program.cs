@@ -1,5 +1,5 @@
 // Plays the Unity engine's part for followhorse: loads the scene named by the first argument, makes one
-// target per further argument, plays 3 s of frames and prints the text each time it changes.
+// target per further argument, plays 8 s of frames and prints the text each time it changes.
 using System;
 using UnityEngine;
 
@@ -10,7 +10,7 @@ if(args.Length == 0){
 Application.loadedLevelName = args[0];
 followhorse script = new followhorse { breff = new TextMesh(), targetsArray = Array.ConvertAll(args[1..], name => new GameObject(name)) };
 string shown = script.breff.text;
-for(int frame = 1; frame <= 180; frame++){
+for(int frame = 1; frame <= 480; frame++){
 	script.playFrame();
 	if(script.breff.text != shown){
 		shown = script.breff.text;

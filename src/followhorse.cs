@@ -178,19 +178,17 @@ public class followhorse : MonoBehaviour{
 	}
 
 	public virtual void Update(){
-		// Moves to the next target every frame until index reaches the last element, so with 4
-		// targets the steps happen on three straight frames. Each step restarts the typing, so in
-		// effect only the last target's name ends up fully typed.
-		if(Convert.ToInt32(targetsArray.Length - 1) > index){
-			index++;
+		// Moves to the next target, from the first to the last, each time printBrief has typed the
+		// brief or the last call-out and cancelled itself. Each step restarts the typing.
+		if(Convert.ToInt32(targetsArray.Length) > index && !IsInvoking("printBrief")){
 			target = targetsArray[index].transform;
+			index++;
 			brief = "Destory your enemy named  :  " + target.name;
 			// Resets to -1 because printBrief increments before reading, so its first call shows
 			// brief[0].
 			count = -1;
 			breff.text = "";
-			// Adds a second repeating call while any earlier one is still running; CancelInvoke in
-			// printBrief stops all of them at once.
+			// No earlier repeating call is running here, so the call-out types one letter a tick.
 			InvokeRepeating("printBrief", 1.0f, 0.020f);
 		}
 	}

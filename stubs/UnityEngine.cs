@@ -79,6 +79,10 @@ namespace UnityEngine {
 			invokes.Clear();
 		}
 
+		public virtual bool IsInvoking(string methodName){
+			return invokes.Exists(invoke => invoke.methodName == methodName);
+		}
+
 		// The engine's player loop: plays one frame of 1/60 s of game time. Start on the first frame, then
 		// Update, then every invoke whose time has come, as often as it has fallen due.
 		public virtual void playFrame(){

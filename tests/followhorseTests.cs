@@ -41,8 +41,14 @@ public class followhorseTests {
 	}
 
 	[Fact]
-	public void updateCallsOutTheLastTarget(){
-		followhorse script = play("Level3", 180, "Raven", "Hawk", "Viper");
+	public void updateCallsOutTheLastTargetAfterTheBrief(){
+		followhorse script = play("Level3", 0, "Raven", "Hawk", "Viper");
+		bool briefShown = false;
+		for(int frame = 0; frame < 420; frame++){
+			script.playFrame();
+			briefShown |= script.breff.text == "Make three hundred points in two min";
+		}
+		Assert.True(briefShown);
 		Assert.Same(script.targetsArray[2].transform, script.target);
 		Assert.Equal("Destory your enemy named  :  Viper", script.breff.text);
 		Assert.Equal(3, PlayerPrefs.GetInt("TargetsRemaining"));
@@ -50,7 +56,7 @@ public class followhorseTests {
 
 	[Fact]
 	public void unknownSceneThrowsInStartAndTargetsAreStillCalledOut(){
-		followhorse script = play("Menu", 180, "Raven", "Hawk");
+		followhorse script = play("Menu", 240, "Raven", "Hawk");
 		Assert.Null(script.allBrief);
 		Assert.Equal("Destory your enemy named  :  Hawk", script.breff.text);
 	}
