@@ -180,7 +180,7 @@ public class followhorse : MonoBehaviour{
 	public virtual void Update(){
 		// Moves to the next target, from the first to the last, each time printBrief has typed the
 		// brief or the last call-out and cancelled itself. Each step restarts the typing.
-		if(Convert.ToInt32(targetsArray.Length) > index && !IsInvoking("printBrief")){
+		if(targetsArray.Length > index && !IsInvoking("printBrief")){
 			target = targetsArray[index].transform;
 			index++;
 			brief = "Destory your enemy named  :  " + target.name;
